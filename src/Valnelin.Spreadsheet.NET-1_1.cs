@@ -25,6 +25,17 @@ namespace FenviTix {
       Init();
     }
 
+    // Method
+    private unsafe void Init()  {
+      rwLock.AcquireWriterLock(-1);
+      try { {
+        license = System.ComponentModel.LicenseManager.Validate(typeof(Application), this);
+        engine = Module.CreateApplication(configFile);
+      }} finally {
+        rwLock.ReleaseWriterLock();
+      }
+    }
+
     // Property
     public unsafe Workbooks Workbooks  {
       get { {
@@ -36,11 +47,9 @@ namespace FenviTix {
 
     // Destructor
     public void __dtor() {
-      // Finalization is suppressed before Finalize runs here directly, so the finalizer body
-      // executes only once, through this explicit call. The same pattern is repeated in every
-      // wrapper class.
+      // No wrapper has a finalizer body, so suppressing finalization is all that is left to do.
+      // The same pattern is repeated in every wrapper class.
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -79,6 +88,14 @@ namespace FenviTix {
     public unsafe int Count  {
       get { {
        return Module.GetWorkbooksCount(iface_workbooks);
+      }}
+    }
+
+    // Indexers
+
+    public unsafe Workbook this[int index]  {
+      get { {
+       return new Workbook(application, this, Module.GetWorkbooksItem(iface_workbooks, index));
       }}
     }
 
@@ -140,7 +157,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -206,7 +222,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -322,7 +337,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -458,7 +472,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -544,7 +557,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -674,7 +686,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -703,6 +714,14 @@ namespace FenviTix {
     public unsafe int Count  {
       get { {
        return Module.GetNamesCount(iface_names);
+      }}
+    }
+
+    // Indexers
+
+    public unsafe Name this[int index]  {
+      get { {
+       return new Name(application, this, Module.GetNamesItem(iface_names, index));
       }}
     }
 
@@ -761,7 +780,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -892,7 +910,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -921,6 +938,14 @@ namespace FenviTix {
     public unsafe int Count  {
       get { {
        return Module.GetWorksheetsCount(iface_worksheets);
+      }}
+    }
+
+    // Indexers
+
+    public unsafe Worksheet this[int index]  {
+      get { {
+       return new Worksheet(application, this, Module.GetWorksheetsItem(iface_worksheets, index));
       }}
     }
 
@@ -986,7 +1011,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -1020,6 +1044,11 @@ namespace FenviTix {
       Module.DeleteWorksheet(iface_worksheet);
     }
 
+    // Method
+    public unsafe Range Range(int row, int column, int width, int height)  {
+      return new Range(application, this, Module.GetWorksheetRange(iface_worksheet, row, column, width, height));
+    }
+
     // Property
     public Application Application  {
       get { {
@@ -1037,7 +1066,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -1248,7 +1276,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -1403,7 +1430,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -1432,6 +1458,14 @@ namespace FenviTix {
     public unsafe int Count  {
       get { {
        return Module.GetSheetsCount(iface_sheets);
+      }}
+    }
+
+    // Indexers
+
+    public unsafe Worksheet this[int index]  {
+      get { {
+       return new Worksheet(application, workbook.Worksheets, Module.GetSheetsItem(iface_sheets, index));
       }}
     }
 
@@ -1497,7 +1531,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
@@ -1526,6 +1559,14 @@ namespace FenviTix {
     public unsafe int Count  {
       get { {
        return Module.GetStylesCount(iface_styles);
+      }}
+    }
+
+    // Indexers
+
+    public unsafe Style this[int index]  {
+      get { {
+       return new Style(application, this, Module.GetStylesItem(iface_styles, index));
       }}
     }
 
@@ -1584,7 +1625,6 @@ namespace FenviTix {
     // Destructor
     public void __dtor() {
       System.GC.SuppressFinalize(this);
-      Finalize();
 
 
     }
