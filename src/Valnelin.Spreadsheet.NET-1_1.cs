@@ -795,11 +795,7 @@ namespace FenviTix {
 
   public enum Pattern
   {
-       /// <summary>
-       /// Down and LightDown share the value 13, so a pattern read back from the engine as 13
-       /// prints as whichever name the runtime picks. Switch statements cannot list both.
-       /// </summary>
-       Down =  13,
+       Down =  -4121,
        Up =  -4162,
        LightVertical =  12,
        LightUp =  14,

@@ -184,6 +184,8 @@ namespace FenviTix.Tests {
       Xunit.Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), again.Color.ToArgb());
       Xunit.Assert.Equal(Pattern.Grid, again.Pattern);
       Xunit.Assert.Equal(System.Drawing.Color.Green.ToArgb(), again.PatternColor.ToArgb());
+      again.Pattern = Pattern.Down;
+      Xunit.Assert.NotEqual(Pattern.LightDown, wb.Styles[0].Interior.Pattern);
       Xunit.Assert.Equal(System.Drawing.Color.White.ToArgb(), wb.Styles[1].Interior.Color.ToArgb());
     }
 
