@@ -179,13 +179,10 @@ namespace FenviTix {
     // Property
     public unsafe System.Drawing.Color Color  {
       get { {
-        System.Drawing.Color result;
        // The native engine stores the colour as a packed ARGB int; FromArgb and ToArgb round-trip
        // it. For example 0xFFFF0000 gives opaque red. The alpha byte is passed through unchanged,
        // so a colour with zero alpha read back from the engine is fully transparent.
-       System.Drawing.Color color = System.Drawing.Color.FromArgb(Module.BorderColor(iface_border));
-       result = color;
-        return result;
+       return System.Drawing.Color.FromArgb(Module.BorderColor(iface_border));
       }}
       set {
         Module.BorderColor(iface_border, value.ToArgb());
@@ -369,13 +366,10 @@ namespace FenviTix {
     // Property
     public unsafe System.Drawing.Color Color  {
       get { {
-        System.Drawing.Color result;
        // Same packed ARGB round-trip as Border.Color; a named colour set here reads back as an
        // unnamed Color, so comparing with == against Color.Red fails even when the ARGB values
        // match.
-       System.Drawing.Color color = System.Drawing.Color.FromArgb(Module.FontColor(iface_font));
-       result = color;
-        return result;
+       return System.Drawing.Color.FromArgb(Module.FontColor(iface_font));
       }}
       set {
         Module.FontColor(iface_font, value.ToArgb());
@@ -510,12 +504,9 @@ namespace FenviTix {
     // Property
     public unsafe System.Drawing.Color Color  {
       get { {
-        System.Drawing.Color result;
        // Colour is stored natively as an ARGB int; the getter builds a fresh Color each call, so
        // IsKnownColor is always false on the result.
-       System.Drawing.Color color = System.Drawing.Color.FromArgb(Module.InteriorColor(iface_interior));
-       result = color;
-        return result;
+       return System.Drawing.Color.FromArgb(Module.InteriorColor(iface_interior));
       }}
       set {
         Module.InteriorColor(iface_interior, value.ToArgb());
@@ -535,12 +526,9 @@ namespace FenviTix {
     // Property
     public unsafe System.Drawing.Color PatternColor  {
       get { {
-        System.Drawing.Color result;
        // PatternColor follows the same ARGB packing as Color and is independent of it; setting one
        // does not touch the other.
-       System.Drawing.Color color = System.Drawing.Color.FromArgb(Module.InteriorPatternColor(iface_interior));
-       result = color;
-        return result;
+       return System.Drawing.Color.FromArgb(Module.InteriorPatternColor(iface_interior));
       }}
       set {
         Module.InteriorPatternColor(iface_interior, value.ToArgb());
