@@ -599,15 +599,10 @@ namespace FenviTix {
       // return value reflects only the native call.
       bool result = true;
       try { {
-        bool initialized;
         // A zero return from the native runtime start-up means failure; any exception is also
         // reported as false, so callers only see a bool and lose the exception details.
-        if (Module.__crt_dll_initialize() == 0) {
-          initialized = false;
-        } else {
-          initialized = true; }
-         result = initialized;
-      }} catch (System.Exception ex) {
+        result = Module.__crt_dll_initialize() != 0;
+      }} catch (System.Exception) {
         result = false;
       }
       return result;
@@ -619,15 +614,10 @@ namespace FenviTix {
     public static bool Terminate() {
       bool result = true;
       try { {
-        bool terminated;
         // Mirrors Initialize: zero means the native shut-down failed, and exceptions are swallowed
         // into a false result.
-        if (Module.__crt_dll_terminate() == 0) {
-          terminated = false;
-        } else {
-          terminated = true; }
-         result = terminated;
-      }} catch (System.Exception ex) {
+        result = Module.__crt_dll_terminate() != 0;
+      }} catch (System.Exception) {
         result = false;
       }
       return result;
