@@ -27,7 +27,7 @@ namespace FenviTix {
 
     // Method
     private unsafe void Init()  {
-      rwLock.AcquireWriterLock(-1);
+      rwLock.AcquireWriterLock(System.Threading.Timeout.Infinite);
       try { {
         license = System.ComponentModel.LicenseManager.Validate(typeof(Application), this);
         engine = Module.CreateApplication(configFile);
