@@ -273,9 +273,9 @@ namespace FenviTix {
     }
 
     // Constructor
-    internal unsafe Borders(Application app, Style p, Valnelin.Spreadsheet.Interface.Borders* i_borders)  {
+    internal unsafe Borders(Application app, Style style, Valnelin.Spreadsheet.Interface.Borders* i_borders)  {
       application = app;
-      parent = p;
+      parent = style;
       iface_borders = i_borders;
     }
 
@@ -347,9 +347,9 @@ namespace FenviTix {
     private unsafe Valnelin.Spreadsheet.Interface.Font* iface_font;
 
     // Constructor
-    internal unsafe Font(Application app, Style p, Valnelin.Spreadsheet.Interface.Font* i_font)  {
+    internal unsafe Font(Application app, Style style, Valnelin.Spreadsheet.Interface.Font* i_font)  {
       application = app;
-      parent = p;
+      parent = style;
       iface_font = i_font;
     }
 
@@ -495,9 +495,9 @@ namespace FenviTix {
     private unsafe Valnelin.Spreadsheet.Interface.Interior* iface_interior;
 
     // Constructor
-    internal unsafe Interior(Application app, Style p, Valnelin.Spreadsheet.Interface.Interior* i_interior)  {
+    internal unsafe Interior(Application app, Style style, Valnelin.Spreadsheet.Interface.Interior* i_interior)  {
       application = app;
-      parent = p;
+      parent = style;
       iface_interior = i_interior;
     }
 
@@ -1054,9 +1054,9 @@ namespace FenviTix {
     private Styles parent;
 
     // Constructor
-    internal unsafe Style(Application app, Styles p, Valnelin.Spreadsheet.Interface.Style* i_style)  {
+    internal unsafe Style(Application app, Styles styles, Valnelin.Spreadsheet.Interface.Style* i_style)  {
       application = app;
-      parent = p;
+      parent = styles;
       iface_style = i_style;
     }
 
