@@ -150,8 +150,8 @@ namespace FenviTix {
     }
 
     // Method
-    private static T* P<T>(Node node) where T : unmanaged { return (T*) node.Handle; }
-    private static N O<N>(void* p) where N : Node { return (N) System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr) p).Target; }
+    private static T* Pointer<T>(Node node) where T : unmanaged { return (T*) node.Handle; }
+    private static N Target<N>(void* p) where N : Node { return (N) System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr) p).Target; }
 
     // Runtime start and end
     internal static int __crt_dll_initialize() { attached++; return 1; }
@@ -163,34 +163,34 @@ namespace FenviTix {
     }
 
     // Application and Workbooks
-    internal static Valnelin.Spreadsheet.Interface.Application* CreateApplication(string configFile) { return P<Valnelin.Spreadsheet.Interface.Application>(new Application()); }
+    internal static Valnelin.Spreadsheet.Interface.Application* CreateApplication(string configFile) { return Pointer<Valnelin.Spreadsheet.Interface.Application>(new Application()); }
     internal static Valnelin.Spreadsheet.Interface.Workbooks* GetApplicationWorkbooks(Valnelin.Spreadsheet.Interface.Application* p) { return (Valnelin.Spreadsheet.Interface.Workbooks*) p; }
-    internal static int GetWorkbooksCount(Valnelin.Spreadsheet.Interface.Workbooks* p) { return O<Application>(p).Workbooks.Count; }
-    internal static Valnelin.Spreadsheet.Interface.Workbook* GetWorkbooksItem(Valnelin.Spreadsheet.Interface.Workbooks* p, int index) { return P<Valnelin.Spreadsheet.Interface.Workbook>(O<Application>(p).Workbooks[index]); }
+    internal static int GetWorkbooksCount(Valnelin.Spreadsheet.Interface.Workbooks* p) { return Target<Application>(p).Workbooks.Count; }
+    internal static Valnelin.Spreadsheet.Interface.Workbook* GetWorkbooksItem(Valnelin.Spreadsheet.Interface.Workbooks* p, int index) { return Pointer<Valnelin.Spreadsheet.Interface.Workbook>(Target<Application>(p).Workbooks[index]); }
     internal static Valnelin.Spreadsheet.Interface.Workbook* AddWorkbook(Valnelin.Spreadsheet.Interface.Workbooks* p)  {
-      Application app = O<Application>(p);
+      Application app = Target<Application>(p);
       Workbook wb = new Workbook(app);
       app.Workbooks.Add(wb);
-      return P<Valnelin.Spreadsheet.Interface.Workbook>(wb);
+      return Pointer<Valnelin.Spreadsheet.Interface.Workbook>(wb);
     }
-    internal static void CloseWorkbooks(Valnelin.Spreadsheet.Interface.Workbooks* p) { O<Application>(p).Workbooks.Clear(); }
+    internal static void CloseWorkbooks(Valnelin.Spreadsheet.Interface.Workbooks* p) { Target<Application>(p).Workbooks.Clear(); }
 
     // Workbook
-    internal static void CloseWorkbook(Valnelin.Spreadsheet.Interface.Workbook* p) { Workbook wb = O<Workbook>(p); wb.Application.Workbooks.Remove(wb); }
-    internal static int GetWorkbookIndex(Valnelin.Spreadsheet.Interface.Workbook* p) { Workbook wb = O<Workbook>(p); return wb.Application.Workbooks.IndexOf(wb); }
+    internal static void CloseWorkbook(Valnelin.Spreadsheet.Interface.Workbook* p) { Workbook wb = Target<Workbook>(p); wb.Application.Workbooks.Remove(wb); }
+    internal static int GetWorkbookIndex(Valnelin.Spreadsheet.Interface.Workbook* p) { Workbook wb = Target<Workbook>(p); return wb.Application.Workbooks.IndexOf(wb); }
     internal static Valnelin.Spreadsheet.Interface.Worksheets* GetWorkbookWorksheets(Valnelin.Spreadsheet.Interface.Workbook* p) { return (Valnelin.Spreadsheet.Interface.Worksheets*) p; }
     internal static Valnelin.Spreadsheet.Interface.Sheets* GetWorkbookSheets(Valnelin.Spreadsheet.Interface.Workbook* p) { return (Valnelin.Spreadsheet.Interface.Sheets*) p; }
     internal static Valnelin.Spreadsheet.Interface.Names* GetWorkbookNames(Valnelin.Spreadsheet.Interface.Workbook* p) { return (Valnelin.Spreadsheet.Interface.Names*) p; }
     internal static Valnelin.Spreadsheet.Interface.Styles* GetWorkbookStyles(Valnelin.Spreadsheet.Interface.Workbook* p) { return (Valnelin.Spreadsheet.Interface.Styles*) p; }
 
     // Worksheets and Sheets: two views of the workbook's one list of sheets
-    internal static int GetWorksheetsCount(Valnelin.Spreadsheet.Interface.Worksheets* p) { return O<Workbook>(p).Sheets.Count; }
-    internal static int GetSheetsCount(Valnelin.Spreadsheet.Interface.Sheets* p) { return O<Workbook>(p).Sheets.Count; }
-    internal static Valnelin.Spreadsheet.Interface.Worksheet* GetWorksheetsItem(Valnelin.Spreadsheet.Interface.Worksheets* p, int index) { return P<Valnelin.Spreadsheet.Interface.Worksheet>(O<Workbook>(p).Sheets[index]); }
+    internal static int GetWorksheetsCount(Valnelin.Spreadsheet.Interface.Worksheets* p) { return Target<Workbook>(p).Sheets.Count; }
+    internal static int GetSheetsCount(Valnelin.Spreadsheet.Interface.Sheets* p) { return Target<Workbook>(p).Sheets.Count; }
+    internal static Valnelin.Spreadsheet.Interface.Worksheet* GetWorksheetsItem(Valnelin.Spreadsheet.Interface.Worksheets* p, int index) { return Pointer<Valnelin.Spreadsheet.Interface.Worksheet>(Target<Workbook>(p).Sheets[index]); }
     internal static Valnelin.Spreadsheet.Interface.Worksheet* GetSheetsItem(Valnelin.Spreadsheet.Interface.Sheets* p, int index) { return GetWorksheetsItem((Valnelin.Spreadsheet.Interface.Worksheets*) p, index); }
     internal static void AddSheets(Valnelin.Spreadsheet.Interface.Sheets* p, int before, int after, int count) { AddWorksheets((Valnelin.Spreadsheet.Interface.Worksheets*) p, before, after, count); }
     internal static void AddWorksheets(Valnelin.Spreadsheet.Interface.Worksheets* p, int before, int after, int count)  {
-      Workbook wb = O<Workbook>(p);
+      Workbook wb = Target<Workbook>(p);
       if (before < 0 || before > wb.Sheets.Count) {
         throw new System.ArgumentOutOfRangeException("before"); }
       for (int i = 0; i < count; i++) {
@@ -198,124 +198,124 @@ namespace FenviTix {
     }
 
     // Worksheet
-    internal static int GetWorksheetIndex(Valnelin.Spreadsheet.Interface.Worksheet* p) { Worksheet ws = O<Worksheet>(p); return ws.Workbook.Sheets.IndexOf(ws); }
-    internal static void DeleteWorksheet(Valnelin.Spreadsheet.Interface.Worksheet* p) { Worksheet ws = O<Worksheet>(p); ws.Workbook.Sheets.Remove(ws); }
+    internal static int GetWorksheetIndex(Valnelin.Spreadsheet.Interface.Worksheet* p) { Worksheet ws = Target<Worksheet>(p); return ws.Workbook.Sheets.IndexOf(ws); }
+    internal static void DeleteWorksheet(Valnelin.Spreadsheet.Interface.Worksheet* p) { Worksheet ws = Target<Worksheet>(p); ws.Workbook.Sheets.Remove(ws); }
     internal static Valnelin.Spreadsheet.Interface.Range* GetWorksheetRange(Valnelin.Spreadsheet.Interface.Worksheet* p, int row, int column, int width, int height)  {
       if (width < 1 || height < 1) {
         throw new System.ArgumentOutOfRangeException(width < 1 ? "width" : "height"); }
-      return P<Valnelin.Spreadsheet.Interface.Range>(new Range { Worksheet = O<Worksheet>(p), Row = row, Column = column, Width = width, Height = height });
+      return Pointer<Valnelin.Spreadsheet.Interface.Range>(new Range { Worksheet = Target<Worksheet>(p), Row = row, Column = column, Width = width, Height = height });
     }
 
     // Names and Name
-    internal static int GetNamesCount(Valnelin.Spreadsheet.Interface.Names* p) { return O<Workbook>(p).Names.Count; }
-    internal static Valnelin.Spreadsheet.Interface.Name* GetNamesItem(Valnelin.Spreadsheet.Interface.Names* p, int index) { return P<Valnelin.Spreadsheet.Interface.Name>(O<Workbook>(p).Names[index]); }
-    internal static int GetNameIndex(Valnelin.Spreadsheet.Interface.Name* p) { Name n = O<Name>(p); return n.Workbook.Names.IndexOf(n); }
+    internal static int GetNamesCount(Valnelin.Spreadsheet.Interface.Names* p) { return Target<Workbook>(p).Names.Count; }
+    internal static Valnelin.Spreadsheet.Interface.Name* GetNamesItem(Valnelin.Spreadsheet.Interface.Names* p, int index) { return Pointer<Valnelin.Spreadsheet.Interface.Name>(Target<Workbook>(p).Names[index]); }
+    internal static int GetNameIndex(Valnelin.Spreadsheet.Interface.Name* p) { Name n = Target<Name>(p); return n.Workbook.Names.IndexOf(n); }
 
     // Styles
-    internal static int GetStylesCount(Valnelin.Spreadsheet.Interface.Styles* p) { return O<Workbook>(p).Styles.Count; }
-    internal static Valnelin.Spreadsheet.Interface.Style* GetStylesItem(Valnelin.Spreadsheet.Interface.Styles* p, int index) { return P<Valnelin.Spreadsheet.Interface.Style>(O<Workbook>(p).Styles[index]); }
-    internal static void DeleteStyle(Valnelin.Spreadsheet.Interface.Style* p) { Style s = O<Style>(p); s.Workbook.Styles.Remove(s); }
+    internal static int GetStylesCount(Valnelin.Spreadsheet.Interface.Styles* p) { return Target<Workbook>(p).Styles.Count; }
+    internal static Valnelin.Spreadsheet.Interface.Style* GetStylesItem(Valnelin.Spreadsheet.Interface.Styles* p, int index) { return Pointer<Valnelin.Spreadsheet.Interface.Style>(Target<Workbook>(p).Styles[index]); }
+    internal static void DeleteStyle(Valnelin.Spreadsheet.Interface.Style* p) { Style s = Target<Style>(p); s.Workbook.Styles.Remove(s); }
 
     // Style
-    internal static bool StyleIncludeAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludeAlignment; }
-    internal static void StyleIncludeAlignment(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludeAlignment = value; }
-    internal static bool StyleIncludeBorder(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludeBorder; }
-    internal static void StyleIncludeBorder(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludeBorder = value; }
-    internal static bool StyleIncludeFont(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludeFont; }
-    internal static void StyleIncludeFont(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludeFont = value; }
-    internal static bool StyleIncludePatterns(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludePatterns; }
-    internal static void StyleIncludePatterns(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludePatterns = value; }
-    internal static bool StyleIncludeNumber(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludeNumber; }
-    internal static void StyleIncludeNumber(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludeNumber = value; }
-    internal static bool StyleIncludeProtection(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IncludeProtection; }
-    internal static void StyleIncludeProtection(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).IncludeProtection = value; }
-    internal static int GetStyleHorizontalAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).HorizontalAlignment; }
-    internal static void SetStyleHorizontalAlignment(Valnelin.Spreadsheet.Interface.Style* p, int value) { O<Style>(p).HorizontalAlignment = value; }
-    internal static int GetStyleVerticalAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).VerticalAlignment; }
-    internal static void SetStyleVerticalAlignment(Valnelin.Spreadsheet.Interface.Style* p, int value) { O<Style>(p).VerticalAlignment = value; }
-    internal static int GetStyleReadingOrder(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).ReadingOrder; }
-    internal static void SetStyleReadingOrder(Valnelin.Spreadsheet.Interface.Style* p, int value) { O<Style>(p).ReadingOrder = value; }
-    internal static int StyleOrientation(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).Orientation; }
-    internal static void StyleOrientation(Valnelin.Spreadsheet.Interface.Style* p, int value) { O<Style>(p).Orientation = value; }
-    internal static int StyleIndentLevel(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).IndentLevel; }
-    internal static void StyleIndentLevel(Valnelin.Spreadsheet.Interface.Style* p, int value) { O<Style>(p).IndentLevel = value; }
-    internal static bool StyleShrinkToFit(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).ShrinkToFit; }
-    internal static void StyleShrinkToFit(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).ShrinkToFit = value; }
-    internal static bool StyleWrapText(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).WrapText; }
-    internal static void StyleWrapText(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).WrapText = value; }
-    internal static bool StyleFormulaHidden(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).FormulaHidden; }
-    internal static void StyleFormulaHidden(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).FormulaHidden = value; }
-    internal static bool StyleLocked(Valnelin.Spreadsheet.Interface.Style* p) { return O<Style>(p).Locked; }
-    internal static void StyleLocked(Valnelin.Spreadsheet.Interface.Style* p, bool value) { O<Style>(p).Locked = value; }
+    internal static bool StyleIncludeAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludeAlignment; }
+    internal static void StyleIncludeAlignment(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludeAlignment = value; }
+    internal static bool StyleIncludeBorder(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludeBorder; }
+    internal static void StyleIncludeBorder(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludeBorder = value; }
+    internal static bool StyleIncludeFont(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludeFont; }
+    internal static void StyleIncludeFont(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludeFont = value; }
+    internal static bool StyleIncludePatterns(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludePatterns; }
+    internal static void StyleIncludePatterns(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludePatterns = value; }
+    internal static bool StyleIncludeNumber(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludeNumber; }
+    internal static void StyleIncludeNumber(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludeNumber = value; }
+    internal static bool StyleIncludeProtection(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IncludeProtection; }
+    internal static void StyleIncludeProtection(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).IncludeProtection = value; }
+    internal static int GetStyleHorizontalAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).HorizontalAlignment; }
+    internal static void SetStyleHorizontalAlignment(Valnelin.Spreadsheet.Interface.Style* p, int value) { Target<Style>(p).HorizontalAlignment = value; }
+    internal static int GetStyleVerticalAlignment(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).VerticalAlignment; }
+    internal static void SetStyleVerticalAlignment(Valnelin.Spreadsheet.Interface.Style* p, int value) { Target<Style>(p).VerticalAlignment = value; }
+    internal static int GetStyleReadingOrder(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).ReadingOrder; }
+    internal static void SetStyleReadingOrder(Valnelin.Spreadsheet.Interface.Style* p, int value) { Target<Style>(p).ReadingOrder = value; }
+    internal static int StyleOrientation(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).Orientation; }
+    internal static void StyleOrientation(Valnelin.Spreadsheet.Interface.Style* p, int value) { Target<Style>(p).Orientation = value; }
+    internal static int StyleIndentLevel(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).IndentLevel; }
+    internal static void StyleIndentLevel(Valnelin.Spreadsheet.Interface.Style* p, int value) { Target<Style>(p).IndentLevel = value; }
+    internal static bool StyleShrinkToFit(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).ShrinkToFit; }
+    internal static void StyleShrinkToFit(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).ShrinkToFit = value; }
+    internal static bool StyleWrapText(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).WrapText; }
+    internal static void StyleWrapText(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).WrapText = value; }
+    internal static bool StyleFormulaHidden(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).FormulaHidden; }
+    internal static void StyleFormulaHidden(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).FormulaHidden = value; }
+    internal static bool StyleLocked(Valnelin.Spreadsheet.Interface.Style* p) { return Target<Style>(p).Locked; }
+    internal static void StyleLocked(Valnelin.Spreadsheet.Interface.Style* p, bool value) { Target<Style>(p).Locked = value; }
     internal static Valnelin.Spreadsheet.Interface.Borders* GetStyleBorders(Valnelin.Spreadsheet.Interface.Style* p) { return (Valnelin.Spreadsheet.Interface.Borders*) p; }
-    internal static Valnelin.Spreadsheet.Interface.Font* GetStyleFont(Valnelin.Spreadsheet.Interface.Style* p) { return P<Valnelin.Spreadsheet.Interface.Font>(O<Style>(p).Font); }
-    internal static Valnelin.Spreadsheet.Interface.Interior* GetStyleInterior(Valnelin.Spreadsheet.Interface.Style* p) { return P<Valnelin.Spreadsheet.Interface.Interior>(O<Style>(p).Interior); }
+    internal static Valnelin.Spreadsheet.Interface.Font* GetStyleFont(Valnelin.Spreadsheet.Interface.Style* p) { return Pointer<Valnelin.Spreadsheet.Interface.Font>(Target<Style>(p).Font); }
+    internal static Valnelin.Spreadsheet.Interface.Interior* GetStyleInterior(Valnelin.Spreadsheet.Interface.Style* p) { return Pointer<Valnelin.Spreadsheet.Interface.Interior>(Target<Style>(p).Interior); }
 
     // Borders and Border
     internal static Valnelin.Spreadsheet.Interface.Border* GetBordersItem(Valnelin.Spreadsheet.Interface.Borders* p, int index)  {
       if (index < (int) BordersIndex.DiagonalDown || index > (int) BordersIndex.EdgeRight) {
         throw new System.ArgumentOutOfRangeException("index"); }
-      return P<Valnelin.Spreadsheet.Interface.Border>(O<Style>(p).Borders[index - (int) BordersIndex.DiagonalDown]);
+      return Pointer<Valnelin.Spreadsheet.Interface.Border>(Target<Style>(p).Borders[index - (int) BordersIndex.DiagonalDown]);
     }
-    internal static int BorderColor(Valnelin.Spreadsheet.Interface.Border* p) { return O<Border>(p).Color; }
-    internal static void BorderColor(Valnelin.Spreadsheet.Interface.Border* p, int value) { O<Border>(p).Color = value; }
-    internal static int GetBorderLineStyle(Valnelin.Spreadsheet.Interface.Border* p) { return O<Border>(p).LineStyle; }
-    internal static void SetBorderLineStyle(Valnelin.Spreadsheet.Interface.Border* p, int value) { O<Border>(p).LineStyle = value; }
-    internal static int GetBorderWeight(Valnelin.Spreadsheet.Interface.Border* p) { return O<Border>(p).Weight; }
-    internal static void SetBorderWeight(Valnelin.Spreadsheet.Interface.Border* p, int value) { O<Border>(p).Weight = value; }
+    internal static int BorderColor(Valnelin.Spreadsheet.Interface.Border* p) { return Target<Border>(p).Color; }
+    internal static void BorderColor(Valnelin.Spreadsheet.Interface.Border* p, int value) { Target<Border>(p).Color = value; }
+    internal static int GetBorderLineStyle(Valnelin.Spreadsheet.Interface.Border* p) { return Target<Border>(p).LineStyle; }
+    internal static void SetBorderLineStyle(Valnelin.Spreadsheet.Interface.Border* p, int value) { Target<Border>(p).LineStyle = value; }
+    internal static int GetBorderWeight(Valnelin.Spreadsheet.Interface.Border* p) { return Target<Border>(p).Weight; }
+    internal static void SetBorderWeight(Valnelin.Spreadsheet.Interface.Border* p, int value) { Target<Border>(p).Weight = value; }
 
     // Font
-    internal static bool FontBold(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Bold; }
-    internal static void FontBold(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Bold = value; }
-    internal static bool FontItalic(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Italic; }
-    internal static void FontItalic(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Italic = value; }
-    internal static bool FontOutlineFont(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).OutlineFont; }
-    internal static void FontOutlineFont(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).OutlineFont = value; }
-    internal static bool FontShadow(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Shadow; }
-    internal static void FontShadow(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Shadow = value; }
-    internal static bool FontStrikethrough(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Strikethrough; }
-    internal static void FontStrikethrough(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Strikethrough = value; }
-    internal static bool FontSubscript(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Subscript; }
-    internal static void FontSubscript(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Subscript = value; }
-    internal static bool FontSuperscript(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Superscript; }
-    internal static void FontSuperscript(Valnelin.Spreadsheet.Interface.Font* p, bool value) { O<Font>(p).Superscript = value; }
-    internal static int FontSize(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Size; }
-    internal static void FontSize(Valnelin.Spreadsheet.Interface.Font* p, int value) { O<Font>(p).Size = value; }
-    internal static int FontColor(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Color; }
-    internal static void FontColor(Valnelin.Spreadsheet.Interface.Font* p, int value) { O<Font>(p).Color = value; }
-    internal static int GetFontUnderline(Valnelin.Spreadsheet.Interface.Font* p) { return O<Font>(p).Underline; }
-    internal static void SetFontUnderline(Valnelin.Spreadsheet.Interface.Font* p, int value) { O<Font>(p).Underline = value; }
+    internal static bool FontBold(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Bold; }
+    internal static void FontBold(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Bold = value; }
+    internal static bool FontItalic(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Italic; }
+    internal static void FontItalic(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Italic = value; }
+    internal static bool FontOutlineFont(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).OutlineFont; }
+    internal static void FontOutlineFont(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).OutlineFont = value; }
+    internal static bool FontShadow(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Shadow; }
+    internal static void FontShadow(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Shadow = value; }
+    internal static bool FontStrikethrough(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Strikethrough; }
+    internal static void FontStrikethrough(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Strikethrough = value; }
+    internal static bool FontSubscript(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Subscript; }
+    internal static void FontSubscript(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Subscript = value; }
+    internal static bool FontSuperscript(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Superscript; }
+    internal static void FontSuperscript(Valnelin.Spreadsheet.Interface.Font* p, bool value) { Target<Font>(p).Superscript = value; }
+    internal static int FontSize(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Size; }
+    internal static void FontSize(Valnelin.Spreadsheet.Interface.Font* p, int value) { Target<Font>(p).Size = value; }
+    internal static int FontColor(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Color; }
+    internal static void FontColor(Valnelin.Spreadsheet.Interface.Font* p, int value) { Target<Font>(p).Color = value; }
+    internal static int GetFontUnderline(Valnelin.Spreadsheet.Interface.Font* p) { return Target<Font>(p).Underline; }
+    internal static void SetFontUnderline(Valnelin.Spreadsheet.Interface.Font* p, int value) { Target<Font>(p).Underline = value; }
 
     // Interior
-    internal static int InteriorColor(Valnelin.Spreadsheet.Interface.Interior* p) { return O<Interior>(p).Color; }
-    internal static void InteriorColor(Valnelin.Spreadsheet.Interface.Interior* p, int value) { O<Interior>(p).Color = value; }
-    internal static int GetInteriorPattern(Valnelin.Spreadsheet.Interface.Interior* p) { return O<Interior>(p).Pattern; }
-    internal static void SetInteriorPattern(Valnelin.Spreadsheet.Interface.Interior* p, int value) { O<Interior>(p).Pattern = value; }
-    internal static int InteriorPatternColor(Valnelin.Spreadsheet.Interface.Interior* p) { return O<Interior>(p).PatternColor; }
-    internal static void InteriorPatternColor(Valnelin.Spreadsheet.Interface.Interior* p, int value) { O<Interior>(p).PatternColor = value; }
+    internal static int InteriorColor(Valnelin.Spreadsheet.Interface.Interior* p) { return Target<Interior>(p).Color; }
+    internal static void InteriorColor(Valnelin.Spreadsheet.Interface.Interior* p, int value) { Target<Interior>(p).Color = value; }
+    internal static int GetInteriorPattern(Valnelin.Spreadsheet.Interface.Interior* p) { return Target<Interior>(p).Pattern; }
+    internal static void SetInteriorPattern(Valnelin.Spreadsheet.Interface.Interior* p, int value) { Target<Interior>(p).Pattern = value; }
+    internal static int InteriorPatternColor(Valnelin.Spreadsheet.Interface.Interior* p) { return Target<Interior>(p).PatternColor; }
+    internal static void InteriorPatternColor(Valnelin.Spreadsheet.Interface.Interior* p, int value) { Target<Interior>(p).PatternColor = value; }
 
     // Range: reads give the top-left cell, writes go to every cell
-    internal static int GetRangeRow(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).Row; }
-    internal static int GetRangeColumn(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).Column; }
-    internal static int GetRangeWidth(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).Width; }
-    internal static int GetRangeHeight(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).Height; }
-    internal static int GetRangeHorizontalAlignment(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.HorizontalAlignment; }
-    internal static void SetRangeHorizontalAlignment(Valnelin.Spreadsheet.Interface.Range* p, int value) { O<Range>(p).Each(cell => cell.HorizontalAlignment = value); }
-    internal static int GetRangeVerticalAlignment(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.VerticalAlignment; }
-    internal static void SetRangeVerticalAlignment(Valnelin.Spreadsheet.Interface.Range* p, int value) { O<Range>(p).Each(cell => cell.VerticalAlignment = value); }
-    internal static int GetRangeReadingOrder(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.ReadingOrder; }
-    internal static void SetRangeReadingOrder(Valnelin.Spreadsheet.Interface.Range* p, int value) { O<Range>(p).Each(cell => cell.ReadingOrder = value); }
-    internal static int RangeOrientation(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.Orientation; }
-    internal static void RangeOrientation(Valnelin.Spreadsheet.Interface.Range* p, int value) { O<Range>(p).Each(cell => cell.Orientation = value); }
-    internal static int RangeIndentLevel(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.IndentLevel; }
-    internal static void RangeIndentLevel(Valnelin.Spreadsheet.Interface.Range* p, int value) { O<Range>(p).Each(cell => cell.IndentLevel = value); }
-    internal static bool RangeShrinkToFit(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.ShrinkToFit; }
-    internal static void RangeShrinkToFit(Valnelin.Spreadsheet.Interface.Range* p, bool value) { O<Range>(p).Each(cell => cell.ShrinkToFit = value); }
-    internal static bool RangeWrapText(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.WrapText; }
-    internal static void RangeWrapText(Valnelin.Spreadsheet.Interface.Range* p, bool value) { O<Range>(p).Each(cell => cell.WrapText = value); }
-    internal static bool RangeFormulaHidden(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.FormulaHidden; }
-    internal static void RangeFormulaHidden(Valnelin.Spreadsheet.Interface.Range* p, bool value) { O<Range>(p).Each(cell => cell.FormulaHidden = value); }
-    internal static bool RangeLocked(Valnelin.Spreadsheet.Interface.Range* p) { return O<Range>(p).First.Locked; }
-    internal static void RangeLocked(Valnelin.Spreadsheet.Interface.Range* p, bool value) { O<Range>(p).Each(cell => cell.Locked = value); }
+    internal static int GetRangeRow(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).Row; }
+    internal static int GetRangeColumn(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).Column; }
+    internal static int GetRangeWidth(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).Width; }
+    internal static int GetRangeHeight(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).Height; }
+    internal static int GetRangeHorizontalAlignment(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.HorizontalAlignment; }
+    internal static void SetRangeHorizontalAlignment(Valnelin.Spreadsheet.Interface.Range* p, int value) { Target<Range>(p).Each(cell => cell.HorizontalAlignment = value); }
+    internal static int GetRangeVerticalAlignment(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.VerticalAlignment; }
+    internal static void SetRangeVerticalAlignment(Valnelin.Spreadsheet.Interface.Range* p, int value) { Target<Range>(p).Each(cell => cell.VerticalAlignment = value); }
+    internal static int GetRangeReadingOrder(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.ReadingOrder; }
+    internal static void SetRangeReadingOrder(Valnelin.Spreadsheet.Interface.Range* p, int value) { Target<Range>(p).Each(cell => cell.ReadingOrder = value); }
+    internal static int RangeOrientation(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.Orientation; }
+    internal static void RangeOrientation(Valnelin.Spreadsheet.Interface.Range* p, int value) { Target<Range>(p).Each(cell => cell.Orientation = value); }
+    internal static int RangeIndentLevel(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.IndentLevel; }
+    internal static void RangeIndentLevel(Valnelin.Spreadsheet.Interface.Range* p, int value) { Target<Range>(p).Each(cell => cell.IndentLevel = value); }
+    internal static bool RangeShrinkToFit(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.ShrinkToFit; }
+    internal static void RangeShrinkToFit(Valnelin.Spreadsheet.Interface.Range* p, bool value) { Target<Range>(p).Each(cell => cell.ShrinkToFit = value); }
+    internal static bool RangeWrapText(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.WrapText; }
+    internal static void RangeWrapText(Valnelin.Spreadsheet.Interface.Range* p, bool value) { Target<Range>(p).Each(cell => cell.WrapText = value); }
+    internal static bool RangeFormulaHidden(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.FormulaHidden; }
+    internal static void RangeFormulaHidden(Valnelin.Spreadsheet.Interface.Range* p, bool value) { Target<Range>(p).Each(cell => cell.FormulaHidden = value); }
+    internal static bool RangeLocked(Valnelin.Spreadsheet.Interface.Range* p) { return Target<Range>(p).First.Locked; }
+    internal static void RangeLocked(Valnelin.Spreadsheet.Interface.Range* p, bool value) { Target<Range>(p).Each(cell => cell.Locked = value); }
   }
 }
